@@ -856,8 +856,10 @@ namespace pixeledCore
                     ui_txtImage.Text = currFileName;
                 }
 
-                // either way reset progress bar and status text
+                // either way reset progress bar and status text; the fader tick enables
+                // Generate, which only a cancelled save leaves an image to write for
                 ui_ProgressBarFader_Tick(null, null);
+                ui_btnGenerate.Enabled = !isLoading;
                 ui_menuBar_lblStatus.Text = "canceled";
                 // Keeps "canceled" visible for 2 s. updateProg resets the interval on the next
                 // finished run.

@@ -1,0 +1,186 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using pixeledCore;
+using Xunit;
+
+namespace PIXELED.Tests
+{
+    /// <summary>The panel's jobs, through the Standalone window that holds it.</summary>
+    public class PanelTests
+    {
+        static pixUserControl Panel(pixForm form)
+        {
+            form.Show();
+            return Ui.Get<pixUserControl>(form, "pixControl");
+        }
+
+        [Fact]
+        public void DroppedGifFillsThePickerInOrderOfFirstAppearance()
+        {
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                Ui.Drop(panel, Ui.MakeGif(5, 3));
+                Ui.PumpUntil(() => !Ui.Working(panel));
+
+                ColorPicker picker = Ui.Get<ColorPicker>(panel, "ui_colorPicker");
+                // Controls[256] is swatch_000, Controls[255] swatch_001, and so on.
+                for (int i = 0; i < Ui.Colours.Length; i++)
+                {
+                    Assert.Equal(Ui.Colours[i].ToArgb(), picker.Controls[256 - i].BackColor.ToArgb());
+                    Assert.True(picker.Controls[256 - i].Visible);
+                }
+                Assert.False(picker.Controls[256 - Ui.Colours.Length].Visible);
+                Assert.False(picker.Controls[1].Visible);
+                Assert.Equal(256, picker.currCell);
+                Assert.Equal(Ui.Colours[0].ToArgb(), picker.currSelection.BackColor.ToArgb());
+                Assert.True(picker.Visible);
+                Assert.True(Ui.Get<RadioButton>(panel, "ui_rdoNone").Enabled);
+                Assert.True(Ui.Get<CheckBox>(panel, "ui_chkBevel").Enabled);
+            }
+        }
+
+        [Fact]
+        public void DragEnterTakesOneGifOnly()
+        {
+            string gif = Ui.MakeGif(5, 1);
+            string png = Path.ChangeExtension(gif, ".png");
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                TextBox box = Ui.Get<TextBox>(panel, "ui_txtImage");
+                foreach (DragEventArgs refused in new[] { Ui.FileDrop(png), Ui.FileDrop(gif, gif) })
+                {
+                    Ui.Call(panel, "ui_txtImage_DragEnter", box, refused);
+                    Assert.Equal(DragDropEffects.None, refused.Effect);
+                }
+                DragEventArgs taken = Ui.FileDrop(gif);
+                Ui.Call(panel, "ui_txtImage_DragEnter", box, taken);
+                Assert.Equal(DragDropEffects.All, taken.Effect);
+            }
+        }
+
+        [Fact]
+        public void SwatchClickPicksTheTransparentColourAndNoneHidesThePicker()
+        {
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                Ui.Load(panel, Ui.MakeGif(5, 2));
+                ColorPicker picker = Ui.Get<ColorPicker>(panel, "ui_colorPicker");
+
+                Ui.Click(picker.Controls[256 - 2]);
+                Assert.Equal(Ui.Colours[2].ToArgb(), picker.currSelection.BackColor.ToArgb());
+                Assert.Equal(256 - 2, picker.currCell);
+
+                Ui.Get<RadioButton>(panel, "ui_rdoNone").Checked = true;
+                Assert.False(picker.Visible);
+                Ui.Get<RadioButton>(panel, "ui_rdoColor").Checked = true;
+                Assert.True(picker.Visible);
+            }
+        }
+
+        [Fact]
+        public void GenerateWritesABlockForEachPixelButThePickedColour()
+        {
+            string gif = Ui.MakeGif(5, 4);
+            string obj = Path.Combine(Path.GetDirectoryName(gif), "mesh.obj");
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                Ui.Load(panel, gif);
+                Ui.Click(Ui.Get<ColorPicker>(panel, "ui_colorPicker").Controls[256 - 1]);
+                Ui.Get<CheckBox>(panel, "ui_chkBevel").Checked = false;
+                Ui.Generate(panel, obj);
+                Ui.PumpUntil(() => !Ui.Working(panel));
+            }
+            // 20 pixels, 4 of each colour: colour 1 leaves 16 blocks and 4 materials.
+            var used = Ui.AssertMesh(obj, 16, 8, 6);
+            Assert.Contains("mtllib mesh.mtl", File.ReadAllLines(obj));
+            var materials = Ui.Materials(Path.ChangeExtension(obj, ".mtl"));
+            Assert.Equal(4, materials.Count);
+            Assert.Equal(materials.OrderBy(m => m), used.Distinct().OrderBy(m => m));
+        }
+
+        [Fact]
+        public void GenerateBevelledWithNoneMakesEveryPixelABlock()
+        {
+            string gif = Ui.MakeGif(5, 2);
+            string obj = Path.Combine(Path.GetDirectoryName(gif), "bevel.obj");
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                Ui.Load(panel, gif);
+                Ui.Get<RadioButton>(panel, "ui_rdoNone").Checked = true;
+                Ui.Generate(panel, obj);
+                Ui.PumpUntil(() => !Ui.Working(panel));
+            }
+            Ui.AssertMesh(obj, 10, 104, 114);
+            Assert.Equal(5, Ui.Materials(Path.ChangeExtension(obj, ".mtl")).Count);
+        }
+
+        [Fact]
+        public void CancelledLoadResetsThePanelAndLeavesGenerateOff()
+        {
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                Ui.Drop(panel, Ui.MakeGif(40, 40));
+                Ui.PumpUntil(() => Ui.Get<ProgressBar>(panel, "ui_ProgressBar").Value > 0);
+                panel.xButton.PerformClick();
+
+                Assert.True(panel.objThread.Join(5000));
+                Assert.Equal("canceled", Ui.Get<ToolStripLabel>(panel, "ui_menuBar_lblStatus").Text);
+                Assert.Equal("", Ui.Get<TextBox>(panel, "ui_txtImage").Text);
+                Assert.False(Ui.Get<ColorPicker>(panel, "ui_colorPicker").Visible);
+                Assert.False(Ui.Get<Button>(panel, "ui_btnGenerate").Enabled);
+            }
+        }
+
+        [Fact]
+        public void CancelledSaveKeepsTheImageAndGenerateOn()
+        {
+            string gif = Ui.MakeGif(40, 40);
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                Ui.Load(panel, gif);
+                Ui.Generate(panel, Path.Combine(Path.GetDirectoryName(gif), "cut.obj"));
+                Ui.PumpUntil(() => Ui.Get<ProgressBar>(panel, "ui_ProgressBar").Value > 0);
+                panel.xButton.PerformClick();
+
+                Assert.True(panel.objThread.Join(5000));
+                Assert.Equal("canceled", Ui.Get<ToolStripLabel>(panel, "ui_menuBar_lblStatus").Text);
+                Assert.Equal(gif, Ui.Get<TextBox>(panel, "ui_txtImage").Text);
+                Assert.True(Ui.Get<Button>(panel, "ui_btnGenerate").Enabled);
+            }
+        }
+
+        [Fact]
+        public void InfoOpensTheInfoBoxAndItsButtonClosesIt()
+        {
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                Form info = Ui.Get<Form>(panel, "infoForm");
+                bool shown = false;
+                Timer press = new Timer { Interval = 100 };
+                press.Tick += delegate
+                {
+                    press.Stop();
+                    shown = info.Visible;
+                    Ui.Get<Button>(info, "ui_btnOK").PerformClick();
+                };
+                press.Start();
+                Ui.Get<ToolStripButton>(panel, "ui_menuBar_ddInfo").PerformClick();
+                press.Dispose();
+
+                Assert.True(shown);
+                Assert.False(info.Visible);
+                Assert.Equal(DialogResult.OK, info.DialogResult);
+            }
+        }
+    }
+}
