@@ -55,11 +55,8 @@ namespace PIXELED.Tests
                 Ui.PumpUntil(() => Ui.Get<ProgressBar>(panel, "ui_ProgressBar").Value > 0);
                 form.Close();
 
-                Assert.True(panel.objThread.Join(5000));
                 Assert.False(form.Visible);
-                Assert.Equal("canceled", Ui.Get<ToolStripLabel>(panel, "ui_menuBar_lblStatus").Text);
-                Assert.Equal("", Ui.Get<TextBox>(panel, "ui_txtImage").Text);
-                Assert.False(Ui.Get<Button>(panel, "ui_btnGenerate").Enabled);
+                Ui.AssertLoadCancelled(panel);
             }
         }
     }

@@ -82,20 +82,30 @@ namespace PIXELED.Tests
             }
         }
 
-        [Fact]
-        public void GenerateWritesABlockForEachPixelButThePickedColour()
+        /// <summary>Loads a width x height sprite, sets the options and generates name.obj.</summary>
+        static string GenerateMesh(int width, int height, string name, System.Action<pixUserControl> options)
         {
-            string gif = Ui.MakeGif(5, 4);
-            string obj = Path.Combine(Path.GetDirectoryName(gif), "mesh.obj");
+            string gif = Ui.MakeGif(width, height);
+            string obj = Path.Combine(Path.GetDirectoryName(gif), name + ".obj");
             using (pixForm form = new pixForm())
             {
                 pixUserControl panel = Panel(form);
                 Ui.Load(panel, gif);
-                Ui.Click(Ui.Get<ColorPicker>(panel, "ui_colorPicker").Controls[256 - 1]);
-                Ui.Get<CheckBox>(panel, "ui_chkBevel").Checked = false;
+                options(panel);
                 Ui.Generate(panel, obj);
                 Ui.PumpUntil(() => !Ui.Working(panel));
             }
+            return obj;
+        }
+
+        [Fact]
+        public void GenerateWritesABlockForEachPixelButThePickedColour()
+        {
+            string obj = GenerateMesh(5, 4, "mesh", panel =>
+            {
+                Ui.Click(Ui.Get<ColorPicker>(panel, "ui_colorPicker").Controls[256 - 1]);
+                Ui.Get<CheckBox>(panel, "ui_chkBevel").Checked = false;
+            });
             // 20 pixels, 4 of each colour: colour 1 leaves 16 blocks and 4 materials.
             var used = Ui.AssertMesh(obj, 16, 8, 6);
             Assert.Contains("mtllib mesh.mtl", File.ReadAllLines(obj));
@@ -107,16 +117,7 @@ namespace PIXELED.Tests
         [Fact]
         public void GenerateBevelledWithNoneMakesEveryPixelABlock()
         {
-            string gif = Ui.MakeGif(5, 2);
-            string obj = Path.Combine(Path.GetDirectoryName(gif), "bevel.obj");
-            using (pixForm form = new pixForm())
-            {
-                pixUserControl panel = Panel(form);
-                Ui.Load(panel, gif);
-                Ui.Get<RadioButton>(panel, "ui_rdoNone").Checked = true;
-                Ui.Generate(panel, obj);
-                Ui.PumpUntil(() => !Ui.Working(panel));
-            }
+            string obj = GenerateMesh(5, 2, "bevel", panel => Ui.Get<RadioButton>(panel, "ui_rdoNone").Checked = true);
             Ui.AssertMesh(obj, 10, 104, 114);
             Assert.Equal(5, Ui.Materials(Path.ChangeExtension(obj, ".mtl")).Count);
         }
@@ -131,11 +132,7 @@ namespace PIXELED.Tests
                 Ui.PumpUntil(() => Ui.Get<ProgressBar>(panel, "ui_ProgressBar").Value > 0);
                 panel.xButton.PerformClick();
 
-                Assert.True(panel.objThread.Join(5000));
-                Assert.Equal("canceled", Ui.Get<ToolStripLabel>(panel, "ui_menuBar_lblStatus").Text);
-                Assert.Equal("", Ui.Get<TextBox>(panel, "ui_txtImage").Text);
-                Assert.False(Ui.Get<ColorPicker>(panel, "ui_colorPicker").Visible);
-                Assert.False(Ui.Get<Button>(panel, "ui_btnGenerate").Enabled);
+                Ui.AssertLoadCancelled(panel);
             }
         }
 

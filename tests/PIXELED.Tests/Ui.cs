@@ -148,6 +148,20 @@ namespace PIXELED.Tests
             return used;
         }
 
+        /// <summary>
+        /// A cancelled load stops the worker and resets the panel: no image, picker hidden,
+        /// Generate off, status "canceled".
+        /// </summary>
+        internal static void AssertLoadCancelled(pixUserControl panel)
+        {
+            Assert.True(panel.objThread.Join(5000));
+            Assert.Equal("canceled", Get<ToolStripLabel>(panel, "ui_menuBar_lblStatus").Text);
+            Assert.Equal("", Get<TextBox>(panel, "ui_txtImage").Text);
+            Assert.False(Get<ColorPicker>(panel, "ui_colorPicker").Visible);
+            Assert.False(Get<ColorPicker>(panel, "ui_colorPicker").Enabled);
+            Assert.False(Get<Button>(panel, "ui_btnGenerate").Enabled);
+        }
+
         internal static List<string> Materials(string mtlFile)
         {
             return File.ReadAllLines(mtlFile).Where(l => l.StartsWith("newmtl ")).Select(l => l.Substring(7)).ToList();
