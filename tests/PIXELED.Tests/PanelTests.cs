@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -43,7 +42,7 @@ namespace PIXELED.Tests
         }
 
         [Fact]
-        public void DragEnterTakesOneGifOnly()
+        public void DragEnterTakesOneGifOnlyWhileNothingRuns()
         {
             string gif = Ui.MakeGif(5, 1);
             string png = Path.ChangeExtension(gif, ".png");
@@ -59,6 +58,13 @@ namespace PIXELED.Tests
                 DragEventArgs taken = Ui.FileDrop(gif);
                 Ui.Call(panel, "ui_txtImage_DragEnter", box, taken);
                 Assert.Equal(DragDropEffects.All, taken.Effect);
+
+                // While a load runs, even one .gif is refused.
+                Ui.Drop(panel, Ui.MakeGif(40, 40));
+                DragEventArgs busy = Ui.FileDrop(gif);
+                Ui.Call(panel, "ui_txtImage_DragEnter", box, busy);
+                Assert.Equal(DragDropEffects.None, busy.Effect);
+                panel.xButton.PerformClick();
             }
         }
 
@@ -120,6 +126,35 @@ namespace PIXELED.Tests
             string obj = GenerateMesh(5, 2, "bevel", panel => Ui.Get<RadioButton>(panel, "ui_rdoNone").Checked = true);
             Ui.AssertMesh(obj, 10, 104, 114);
             Assert.Equal(5, Ui.Materials(Path.ChangeExtension(obj, ".mtl")).Count);
+        }
+
+        [Fact]
+        public void GenerateRefusesANameThatIsNotObj()
+        {
+            string gif = Ui.MakeGif(5, 1);
+            string txt = Path.Combine(Path.GetDirectoryName(gif), "mesh.txt");
+            using (pixForm form = new pixForm())
+            {
+                pixUserControl panel = Panel(form);
+                Ui.Load(panel, gif);
+                bool aborted = false;
+                Timer dismiss = new Timer { Interval = 100 };
+                dismiss.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Aborting");
+                    if (box == null) return;
+                    dismiss.Stop();
+                    aborted = true;
+                    box.Close();
+                };
+                dismiss.Start();
+                Ui.Generate(panel, txt);
+                dismiss.Dispose();
+
+                Assert.True(aborted);
+                Assert.False(Ui.Working(panel));
+            }
+            Assert.Equal(new[] { "sprite.gif" }, Directory.GetFiles(Path.GetDirectoryName(gif)).Select(Path.GetFileName));
         }
 
         [Fact]
