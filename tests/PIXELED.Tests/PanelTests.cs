@@ -138,18 +138,8 @@ namespace PIXELED.Tests
                 pixUserControl panel = Panel(form);
                 Ui.Load(panel, gif);
                 bool aborted = false;
-                Timer dismiss = new Timer { Interval = 100 };
-                dismiss.Tick += delegate
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Aborting");
-                    if (box == null) return;
-                    dismiss.Stop();
-                    aborted = true;
-                    box.Close();
-                };
-                dismiss.Start();
-                Ui.Generate(panel, txt);
-                dismiss.Dispose();
+                using (Ui.WhenOpen("Aborting", box => { aborted = true; box.Close(); }))
+                    Ui.Generate(panel, txt);
 
                 Assert.True(aborted);
                 Assert.False(Ui.Working(panel));
@@ -198,16 +188,12 @@ namespace PIXELED.Tests
                 pixUserControl panel = Panel(form);
                 Form info = Ui.Get<Form>(panel, "infoForm");
                 bool shown = false;
-                Timer press = new Timer { Interval = 100 };
-                press.Tick += delegate
+                using (Ui.WhenOpen(info.Text, box =>
                 {
-                    press.Stop();
-                    shown = info.Visible;
+                    shown = box == info && info.Visible;
                     Ui.Get<Button>(info, "ui_btnOK").PerformClick();
-                };
-                press.Start();
-                Ui.Get<ToolStripButton>(panel, "ui_menuBar_ddInfo").PerformClick();
-                press.Dispose();
+                }))
+                    Ui.Get<ToolStripButton>(panel, "ui_menuBar_ddInfo").PerformClick();
 
                 Assert.True(shown);
                 Assert.False(info.Visible);

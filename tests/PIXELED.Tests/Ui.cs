@@ -97,24 +97,36 @@ namespace PIXELED.Tests
         }
 
         /// <summary>
+        /// Once a window titled title opens (a modal one runs its own message loop), hands it to
+        /// act, once. Dispose the timer returned when done.
+        /// </summary>
+        internal static Timer WhenOpen(string title, Action<Form> act)
+        {
+            Timer poll = new Timer { Interval = 100 };
+            poll.Tick += delegate
+            {
+                Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
+                if (window == null) return;
+                poll.Stop();
+                act(window);
+            };
+            poll.Start();
+            return poll;
+        }
+
+        /// <summary>
         /// Presses Generate and answers its save dialog with the file name given, as a user types it.
         /// Returns once the save runs.
         /// </summary>
         internal static void Generate(pixUserControl panel, string objFile)
         {
-            Timer answer = new Timer { Interval = 100 };
-            answer.Tick += delegate
+            using (WhenOpen("Save As .OBJ", dialog =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Save As .OBJ");
-                if (dialog == null) return;
-                answer.Stop();
                 List<Control> parts = dialog.Controls.Cast<Control>().ToList();
                 parts.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = objFile;
                 parts.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            };
-            answer.Start();
-            Get<Button>(panel, "ui_btnGenerate").PerformClick();
-            answer.Dispose();
+            }))
+                Get<Button>(panel, "ui_btnGenerate").PerformClick();
         }
 
         /// <summary>
