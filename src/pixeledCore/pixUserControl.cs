@@ -3,6 +3,7 @@ using System.IO;
 using System.Drawing;
 using System.Reflection;
 using System.Diagnostics;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.DirectX;
@@ -715,8 +716,17 @@ namespace pixeledCore
 
         private void loadImage()
         {
+            // frees the previous image's bitmap and the file it holds
+            if (this.currBitmap != null) { this.currBitmap.Dispose(); }
             // get current image P:H for pixel gridding
-            this.currBitmap = new Bitmap(currFileName);
+            try { this.currBitmap = new Bitmap(currFileName); }
+            catch (ArgumentException)
+            {
+                // not a readable image: nothing has changed yet, so the panel keeps the image it shows
+                currFileName = ui_txtImage.Text;
+                MessageBox.Show("File was not .GIF format", "Aborting", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             // The explicit Size-to-Point conversion gives X = width and Y = height.
             this.currDims = (Point)currBitmap.Size;
 
@@ -887,10 +897,15 @@ namespace pixeledCore
                 {
                     currObjFile = saveObjFile.FileName;
                     xButton.Enabled = true;
+                    // no second load or save while this one runs; ui_ProgressBarFader_Tick turns them back on
+                    ui_btnGenerate.Enabled = false;
+                    ui_btnOpen.Enabled = false;
                     ui_ProgressBar.Value = 0;
                     ui_ProgressBar.Visible = true;
                     ui_menuBar_lblStatus.Text = "saving mesh";
                     objThread = new Thread(new ThreadStart(this.WriteOBJ));
+                    // .obj and .mtl numbers take a decimal point whatever the user's locale
+                    objThread.CurrentCulture = CultureInfo.InvariantCulture;
                     objThread.Start();
                 }
                 else

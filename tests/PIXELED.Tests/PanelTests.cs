@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -99,7 +100,8 @@ namespace PIXELED.Tests
                 Ui.Load(panel, gif);
                 options(panel);
                 Ui.Generate(panel, obj);
-                Ui.PumpUntil(() => !Ui.Working(panel));
+                // A finished save hands Generate and Open back.
+                Ui.PumpUntil(() => !Ui.Working(panel) && Ui.Get<Button>(panel, "ui_btnGenerate").Enabled && Ui.Get<Button>(panel, "ui_btnOpen").Enabled);
             }
             return obj;
         }
@@ -107,11 +109,21 @@ namespace PIXELED.Tests
         [Fact]
         public void GenerateWritesABlockForEachPixelButThePickedColour()
         {
-            string obj = GenerateMesh(5, 4, "mesh", panel =>
+            // A user whose locale writes 0,5 still gets 0.5 in both files.
+            CultureInfo userCulture = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            string obj;
+            try
             {
-                Ui.Click(Ui.Get<ColorPicker>(panel, "ui_colorPicker").Controls[256 - 1]);
-                Ui.Get<CheckBox>(panel, "ui_chkBevel").Checked = false;
-            });
+                obj = GenerateMesh(5, 4, "mesh", panel =>
+                {
+                    Ui.Click(Ui.Get<ColorPicker>(panel, "ui_colorPicker").Controls[256 - 1]);
+                    Ui.Get<CheckBox>(panel, "ui_chkBevel").Checked = false;
+                });
+            }
+            finally { CultureInfo.DefaultThreadCurrentCulture = userCulture; }
+            Assert.Contains("v 9.9 -9.9 9.9", File.ReadAllLines(obj));
+            Assert.DoesNotContain(File.ReadAllLines(Path.ChangeExtension(obj, ".mtl")), line => line.Contains(","));
             // 20 pixels, 4 of each colour: colour 1 leaves 16 blocks and 4 materials.
             var used = Ui.AssertMesh(obj, 16, 8, 6);
             Assert.Contains("mtllib mesh.mtl", File.ReadAllLines(obj));
@@ -171,12 +183,16 @@ namespace PIXELED.Tests
                 Ui.Load(panel, gif);
                 Ui.Generate(panel, Path.Combine(Path.GetDirectoryName(gif), "cut.obj"));
                 Ui.PumpUntil(() => Ui.Get<ProgressBar>(panel, "ui_ProgressBar").Value > 0);
+                // While the save runs, neither Generate nor Open can start another worker.
+                Assert.False(Ui.Get<Button>(panel, "ui_btnGenerate").Enabled);
+                Assert.False(Ui.Get<Button>(panel, "ui_btnOpen").Enabled);
                 panel.xButton.PerformClick();
 
                 Assert.True(panel.objThread.Join(5000));
                 Assert.Equal("canceled", Ui.Get<ToolStripLabel>(panel, "ui_menuBar_lblStatus").Text);
                 Assert.Equal(gif, Ui.Get<TextBox>(panel, "ui_txtImage").Text);
                 Assert.True(Ui.Get<Button>(panel, "ui_btnGenerate").Enabled);
+                Assert.True(Ui.Get<Button>(panel, "ui_btnOpen").Enabled);
             }
         }
 
