@@ -722,7 +722,7 @@ namespace pixeledCore
             try { this.currBitmap = new Bitmap(currFileName); }
             catch (ArgumentException)
             {
-                // not a readable image: nothing has changed yet, so the panel keeps the image it shows
+                // not a readable image: the panel keeps the image it shows, whose pixels currPixels holds
                 currFileName = ui_txtImage.Text;
                 MessageBox.Show("File was not .GIF format", "Aborting", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
