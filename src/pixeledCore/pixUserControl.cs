@@ -768,11 +768,11 @@ namespace pixeledCore
             int colorCounter = 0;
 
             // hit resdata to set colors/determine palette
-            for (int X = 0; X < currDims.Y; X++)
+            for (int Y = 0; Y < currDims.Y; Y++)
             {
-                for (int Y = 0; Y < currDims.X; Y++)
+                for (int X = 0; X < currDims.X; X++)
                 {
-                    Color currRGB = this.currBitmap.GetPixel(Y, X);
+                    Color currRGB = this.currBitmap.GetPixel(X, Y);
                     // Linear lookup. The palette keeps colours in order of first appearance.
                     if (Array.IndexOf(colorPalette, currRGB) == -1)
                     {
@@ -787,7 +787,7 @@ namespace pixeledCore
                     this.Invoke(d1, new object[] { currRGB });
 
                     // update progress bar
-                    int currVal = (int)(((double)(Y + 1 + (currDims.X * X)) / ((double)(currDims.Y * currDims.X))) * 100.0);
+                    int currVal = (int)(((double)(X + 1 + (currDims.X * Y)) / ((double)(currDims.Y * currDims.X))) * 100.0);
                     SetProgCallback d2 = new SetProgCallback(updateProg);
                     this.Invoke(d2, new object[] { currVal });
                 }
