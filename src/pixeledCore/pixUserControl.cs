@@ -449,11 +449,10 @@ namespace pixeledCore
         /// </summary>
         private void WritePixels()
         {
-            int numVerts, numNorms;
             Vector3[] useVerts;
             String useNorms;
             int[][] useFaces;
-            int[] numFaces;
+            int[] numVertsNorms;
             String[] comments;
 
             // assign data for bevel states
@@ -462,9 +461,10 @@ namespace pixeledCore
                 useVerts = objData.bevelNoneVerts;
                 useNorms = objData.bevelNoneNormals;
                 useFaces = objData.bevelNoneFaces;
-                // numFaces[0] must equal the vertex count of the template and numFaces[1] the
-                // normal count in useNorms, because both offset the face indices.
-                numFaces = new int[] { 8, 6 };
+                // numVertsNorms[0] must equal the vertex count of the template and
+                // numVertsNorms[1] the normal count in useNorms, because both offset the face
+                // indices.
+                numVertsNorms = new int[] { 8, 6 };
                 comments = new string[] { "s off" ,  
                     "# 6 polygons" };
             }
@@ -473,15 +473,15 @@ namespace pixeledCore
                 useVerts = objData.bevelSmallVerts;
                 useNorms = objData.bevelSmallNormals;
                 useFaces = objData.bevelSmallFaces;
-                numFaces = new int[] { 104, 114 };
+                numVertsNorms = new int[] { 104, 114 };
                 comments = new string[] { "s off" ,  
                     "# 90 polygons - 24 triangles" };
             }
 
             // get selected transparent color from options
             Color transSel = ui_colorPicker.currSelection.BackColor;
-            int vertCounter = 0;
-            // Counts only the blocks actually written, unlike vertCounter, because transparent
+            int pixelCounter = 0;
+            // Counts only the blocks actually written, unlike pixelCounter, because transparent
             // pixels add no vertices or normals to the file.
             int pixelMeshCounter = 0;
 
@@ -498,18 +498,18 @@ namespace pixeledCore
                 {
 
                     // if pixel doesn't match transparent color
-                    if (transSel != currPixels[vertCounter] || ui_rdoNone.Checked == true)
+                    if (transSel != currPixels[pixelCounter] || ui_rdoNone.Checked == true)
                     {
                         // setup materials/object components
-                        Color currRGB = currPixels[vertCounter];
+                        Color currRGB = currPixels[pixelCounter];
                         // Uses the pixel's row-major index, so object names keep their grid
                         // position even when transparent pixels leave gaps.
-                        string meshRGB = Path.GetFileNameWithoutExtension(currFileName) + "_pixel_" + vertCounter;
+                        string meshName = Path.GetFileNameWithoutExtension(currFileName) + "_pixel_" + pixelCounter;
                         // Must be built exactly like the newmtl name below, or usemtl will not
                         // find its material.
                         string matRGB = "r" + currRGB.R + "g" + currRGB.G + "b" + currRGB.B + "a" + currRGB.A;
                         oFileWriter.WriteLine("");
-                        oFileWriter.WriteLine("#\n# object " + meshRGB + "\n#\n");
+                        oFileWriter.WriteLine("#\n# object " + meshName + "\n#\n");
 
                         // write vertices
                         for (int i = 0; i < useVerts.Length; i++)
@@ -520,7 +520,7 @@ namespace pixeledCore
                             oFileWriter.WriteLine("v " + ((useVerts[i].X) + (20 * X)).ToString() + " " + 
                                 useVerts[i].Y + " " + ((useVerts[i].Z) + (20 * Y)).ToString());
                         }
-                        oFileWriter.WriteLine("# " + numFaces[0] + " vertices");
+                        oFileWriter.WriteLine("# " + numVertsNorms[0] + " vertices");
 
                         // write normals
                         oFileWriter.WriteLine("");
@@ -528,7 +528,7 @@ namespace pixeledCore
                         oFileWriter.WriteLine("");
 
                         // write groups
-                        oFileWriter.WriteLine("g " + meshRGB);
+                        oFileWriter.WriteLine("g " + meshName);
                         oFileWriter.WriteLine("usemtl " + matRGB);
                         oFileWriter.WriteLine(comments[0]);
 
@@ -541,14 +541,14 @@ namespace pixeledCore
                             for (int i = 0; i < sFaceArray.Length; i += 2)
                             {
                                 faceString += " ";
-                                // Each written block adds numFaces[0] vertices and numFaces[1]
-                                // normals, and OBJ indices are global and 1-based, so the template
-                                // indices are shifted by the number of blocks already written. In
-                                // the unbevelled case the third written block (counter 2) turns
-                                // vertex 1 into 17 and normal 1 into 13.
-                                faceString += sFaceArray[i] + (pixelMeshCounter * numFaces[0]);
+                                // Each written block adds numVertsNorms[0] vertices and
+                                // numVertsNorms[1] normals, and OBJ indices are global and
+                                // 1-based, so the template indices are shifted by the number of
+                                // blocks already written. In the unbevelled case the third written
+                                // block (counter 2) turns vertex 1 into 17 and normal 1 into 13.
+                                faceString += sFaceArray[i] + (pixelMeshCounter * numVertsNorms[0]);
                                 faceString += "//";
-                                faceString += sFaceArray[i + 1] + (pixelMeshCounter * numFaces[1]);
+                                faceString += sFaceArray[i + 1] + (pixelMeshCounter * numVertsNorms[1]);
                             }
                             oFileWriter.WriteLine(faceString);
                         }
@@ -557,7 +557,7 @@ namespace pixeledCore
                     }
                     // Advances for every pixel, transparent or not, since it indexes currPixels in
                     // the same row-major order SetPalette filled it.
-                    vertCounter++;
+                    pixelCounter++;
 
                     // update progress bar
 					int currVal = (int)(((double)(X + 1 + (currDims.X * Y)) / ((double)(currDims.Y * currDims.X))) * 100.0);
