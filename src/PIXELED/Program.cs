@@ -37,12 +37,10 @@ namespace PIXELED
                 // the first instance instead of starting its own message loop.
                 IsSingleInstance =true;
             }
-            public static void Run(object f, StartupNextInstanceEventHandler startupHandler)
+            public static void Run(Form mainForm, StartupNextInstanceEventHandler startupHandler)
             {
-                Form MainForm;
-                MainForm = (Form)f;
                 SingleInstanceApplication app = new SingleInstanceApplication();
-                app.MainForm = MainForm;
+                app.MainForm = mainForm;
                 app.StartupNextInstance += startupHandler;
                 app.Run(Environment.GetCommandLineArgs());
             }

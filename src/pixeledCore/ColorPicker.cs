@@ -23,7 +23,7 @@ namespace pixeledCore
         internal void cell_Click(object sender, EventArgs e)
         {
             Panel pn = (Panel)(sender);
-            Point pnPos = new Point(pn.Location.X ,pn.Location.Y );
+            Point pnPos = pn.Location;
             // The 18x18 frame sits one pixel up-left of the 16x16 cell to enclose it; swatch_001
             // at (18,1) puts it at (17,0).
             pnPos.Offset(-1 ,-1);

@@ -560,11 +560,10 @@ namespace pixeledCore
                     pixelCounter++;
 
                     // update progress bar
-					int currVal = (int)(((double)(X + 1 + (currDims.X * Y)) / ((double)(currDims.Y * currDims.X))) * 100.0);
-                    SetProgCallback d = new SetProgCallback(updateProg);
+					int currVal = (int)(((double)(X + 1 + (currDims.X * Y)) / (currDims.Y * currDims.X)) * 100.0);
                     // Invoke blocks this worker until the UI thread has run updateProg, once per
                     // pixel.
-                    Invoke(d, new object[] { currVal });
+                    Invoke(new SetProgCallback(updateProg), new object[] { currVal });
                 }
             }
 
@@ -573,9 +572,9 @@ namespace pixeledCore
             {
                 // setup materials/object components
                 string matRGB = "r" + palRGB.R + "g" + palRGB.G + "b" + palRGB.B + "a" + palRGB.A;
-                string valRGB = ((double)palRGB.R/255.0).ToString() + " " + 
-                    ((double)palRGB.G/255.0).ToString() + " " + 
-                    ((double)palRGB.B/255.0).ToString();
+                string valRGB = (palRGB.R/255.0).ToString() + " " + 
+                    (palRGB.G/255.0).ToString() + " " + 
+                    (palRGB.B/255.0).ToString();
 
                 // skip writing library refs for transparent materials, don't need them
                 if (transSel != palRGB || ui_rdoNone.Checked == true)
@@ -584,7 +583,7 @@ namespace pixeledCore
                     mFileWriter.WriteLine("newmtl " + matRGB);
                     mFileWriter.WriteLine("\tNs 10");
                     // d is the opacity and Tr its complement. A=255 gives d 1 and Tr 0.
-                    double alpha = (double)palRGB.A/255.0;
+                    double alpha = palRGB.A/255.0;
                     string alphaVal = alpha.ToString();
                     mFileWriter.WriteLine("\td " + alphaVal);
                     mFileWriter.WriteLine("\tTr " + (1.0 - alpha).ToString());
@@ -605,15 +604,14 @@ namespace pixeledCore
         private void WriteOBJ()
         {
             // init
-            string fullFileName = currObjFile;
             string currTime = string.Format("{0:u}",DateTime.Now);
             // The "u" format ends in 'Z', which is dropped here.
             currTime = currTime.Remove(currTime.Length - 1);
             string fileComment = "#PIXELED OBJ Exporter v1.0 - (c)2010 John Sample\n#File Created: " + currTime;
 
             // setup OBJ always
-            string PathFileName = Path.GetDirectoryName(fullFileName) + @"\" + 
-                Path.GetFileNameWithoutExtension(fullFileName);
+            string PathFileName = Path.GetDirectoryName(currObjFile) + @"\" + 
+                Path.GetFileNameWithoutExtension(currObjFile);
             string oFileName = PathFileName + ".obj";
             // FileMode.Create overwrites any existing file of that name.
             oFile = new FileStream(oFileName, FileMode.Create, FileAccess.Write);
@@ -688,7 +686,7 @@ namespace pixeledCore
             }
 
             // reset color picker height
-            double cellRows = Math.Ceiling((double)clrArray.Length / 16.0);
+            double cellRows = Math.Ceiling(clrArray.Length / 16.0);
             // Up to 16 rows of 17 px. For 20 colours, 2 rows: height = MaximumSize.Height - 17 *
             // 14 - 4 = MaximumSize.Height - 242.
             this.ParentForm.Height = this.ParentForm.MaximumSize.Height - (17 * (16 - (int)cellRows)) - 4;
@@ -783,19 +781,16 @@ namespace pixeledCore
                     }
 
                     // invoke update pixel
-                    SetPixelCallback d1 = new SetPixelCallback(updatePixels);
-                    this.Invoke(d1, new object[] { currRGB });
+                    this.Invoke(new SetPixelCallback(updatePixels), new object[] { currRGB });
 
                     // update progress bar
-                    int currVal = (int)(((double)(X + 1 + (currDims.X * Y)) / ((double)(currDims.Y * currDims.X))) * 100.0);
-                    SetProgCallback d2 = new SetProgCallback(updateProg);
-                    this.Invoke(d2, new object[] { currVal });
+                    int currVal = (int)(((double)(X + 1 + (currDims.X * Y)) / (currDims.Y * currDims.X)) * 100.0);
+                    this.Invoke(new SetProgCallback(updateProg), new object[] { currVal });
                 }
             }
 
             // load color palette
-            SetPaletteCallback sPal = new SetPaletteCallback(updatePalette);
-            this.Invoke(sPal, new object[] { colorPalette });
+            this.Invoke(new SetPaletteCallback(updatePalette), new object[] { colorPalette });
         }
 
         #endregion
